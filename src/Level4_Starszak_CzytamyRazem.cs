@@ -1,0 +1,31 @@
+/// <summary>
+/// Read-together mode. It has eight timeline keys, where the listen version has two.
+/// </summary>
+public class Level4_Starszak_CzytamyRazem : NarrationData {
+    public Level4_Starszak_CzytamyRazem()
+    {
+
+    }
+
+    /// <summary>
+    /// Each '#' here replaces a plain space found at the same spot in the listen text. A trailing '
+    /// *' closes several runs.
+    /// </summary>
+    public override void init() {
+        _text = @"Owca słuchała owinięta w ciepły ręcznik, z którego kapały na podłogę krople wody:
+kap,#kap,#kap...
+Krowa mówiła z takim przejęciem i pewnością, że owca postanowiła na wszelki
+wypadek obejrzeć swoje gardło. Jednak w mocno zaparowanym lustrze nic nie było
+widać. Jola wytarła je starannie szmatką: szłiiit,#szłiiit,#szłiiit... *
+|
+Szeroko otworzyła paszczę, mówiąc jak u lekarza:
+–#Aaaaaa... –*Choć w jej przypadku wyszło raczej #„Beeeee...”.
+Nie, gardło nie było nawet zaczerwienione. Odetchnęła z ulgą:
+–#Ufffffff... –*I na koniec dodała –*oczywiście po owczemu:
+–#Beeeee... *";
+        // Keys 0 to 7 run in order, and keys 2 and 7 hold only 0. Keys 0 and 1 make up listen key
+        // 0, with three values between them and three at the end. Keys 3 to 6 make up listen key 1
+        // in the same way.
+        _timeline = new System.Collections.Generic.Dictionary<int,System.Collections.Generic.List<float>>{{0,new System.Collections.Generic.List<float>{0.503f,0.642f,0.586f,0.112f,0.475f,0.558f,0.195f,0.391f,0.419f,0.139f,0.503f,0.335f,1.005f}},{1,new System.Collections.Generic.List<float>{0.475f,0.474f,0.223f,0.614f,0.893f,0.14f,1.368f,0.223f,0.391f,0.671f,0.168f,0.307f,0.614f,0.726f,0.475f,0.921f,0.447f,0.084f,0.447f,0.838f,1.284f,0.447f,0.223f,0.251f,1.452f,0.307f,0.474f,0.196f,0.67f,1.284f}},{2,new System.Collections.Generic.List<float>{0f}},{3,new System.Collections.Generic.List<float>{0.626f,0.653f,1.07f,0.861f,0.261f,0.104f,0.966f}},{4,new System.Collections.Generic.List<float>{0.443f,0.079f,0.157f,0.757f,0.287f,0.653f}},{5,new System.Collections.Generic.List<float>{0.939f,0.548f,0.209f,0.209f,0.287f,1.2f,0.888f,0.209f,1.853f}},{6,new System.Collections.Generic.List<float>{0.131f,0.104f,0.652f,0.861f,0.861f,0.157f,0.861f}},{7,new System.Collections.Generic.List<float>{0f}}};
+	}
+}
