@@ -22,7 +22,7 @@ public class Splash : MonoBehaviour {
 	{
 		switch(inputPhase)
 		{
-			case InputPhase.Began:
+			case InputPhase.InputBegan:
 				gameObject.audio.Stop();
 				SplashEnd();
 				break;	

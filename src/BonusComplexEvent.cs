@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class BonusComplexEvent : MonoBehaviour
+{
+    public void FireEvent()
+    {
+    }
+}

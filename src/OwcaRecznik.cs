@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class OwcaRecznik : MonoBehaviour
+{
+    public static OwcaRecznik Instance;
+
+    public delegate void ReleaseEventHandler();
+    public event ReleaseEventHandler OnRelease;
+
+    private void Awake()
+    {
+        Instance = this;
+    }
+}
