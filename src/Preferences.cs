@@ -91,4 +91,22 @@ public class Preferences
     {
         PlayerPrefs.SetInt("GamesSoundtrackState", (int)AudioGamesSoundtrackState.ON);
     }
+
+    /// <summary>
+    /// A page's bonus, found or not, stored under the page's scene name.
+    /// </summary>
+    public void SetBonusFound(string level)
+    {
+        PlayerPrefs.SetInt("Bonus" + level, 1);
+    }
+
+    public bool IsBonusFound(string level)
+    {
+        return PlayerPrefs.GetInt("Bonus" + level) == 1;
+    }
+
+    public void ResetBonus(string level)
+    {
+        PlayerPrefs.DeleteKey("Bonus" + level);
+    }
 }
