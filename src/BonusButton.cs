@@ -1,5 +1,9 @@
 using UnityEngine;
 
+/// <summary>
+/// A page's bonus button: a press plays its own animation and sound and tells the page.
+/// </summary>
+[RequireComponent(typeof(BrodcastCollider))]
 public class BonusButton : MonoBehaviour
 {
     public static BonusButton Instance;
@@ -10,5 +14,20 @@ public class BonusButton : MonoBehaviour
     private void Awake()
     {
         Instance = this;
+        GetComponent<BrodcastCollider>().Input += PressAction;
+    }
+
+    private void PressAction(InputPhase inputPhase, BrodcastCollider brodcastCollider)
+    {
+        if (inputPhase != InputPhase.InputBegan)
+        {
+            return;
+        }
+        if (OnBonusStart != null)
+        {
+            OnBonusStart();
+        }
+        animation.Play();
+        audio.Play();
     }
 }

@@ -1,5 +1,9 @@
 using UnityEngine;
 
+/// <summary>
+/// A drop zone (a trigger collider) for one draggable source: tells when the source enters or
+/// leaves it.
+/// </summary>
 public class DragNdrop : MonoBehaviour
 {
     public static DragNdrop Instance;
@@ -7,12 +11,42 @@ public class DragNdrop : MonoBehaviour
     public delegate void SourceInColliderEventHandler(bool inCollider);
     public event SourceInColliderEventHandler SourceInCollider;
 
+    public BrodcastCollider source;
+
+    private Vector3 sourceStartPosition;
+
     private void Awake()
     {
         Instance = this;
     }
 
+    private void Start()
+    {
+        sourceStartPosition = source.transform.position;
+    }
+
+    private void OnTriggerEnter(Collider other)
+    {
+        Raise(other, true);
+    }
+
+    private void OnTriggerExit(Collider other)
+    {
+        Raise(other, false);
+    }
+
+    private void Raise(Collider other, bool inCollider)
+    {
+        if (other.gameObject == source.gameObject && SourceInCollider != null)
+        {
+            SourceInCollider(inCollider);
+        }
+    }
+
     public void ResetColliders()
     {
+        source.transform.position = sourceStartPosition;
+        source.collider.enabled = true;
+        collider.enabled = true;
     }
 }

@@ -1,5 +1,9 @@
 using UnityEngine;
 
+/// <summary>
+/// The towel: tells when it is let go.
+/// </summary>
+[RequireComponent(typeof(BrodcastCollider))]
 public class OwcaRecznik : MonoBehaviour
 {
     public static OwcaRecznik Instance;
@@ -10,5 +14,14 @@ public class OwcaRecznik : MonoBehaviour
     private void Awake()
     {
         Instance = this;
+        GetComponent<BrodcastCollider>().Input += ReleaseAction;
+    }
+
+    private void ReleaseAction(InputPhase inputPhase, BrodcastCollider brodcastCollider)
+    {
+        if (inputPhase == InputPhase.InputEnded && OnRelease != null)
+        {
+            OnRelease();
+        }
     }
 }
