@@ -44,11 +44,11 @@ public class MouseEvent : MonoBehaviour {
     IEnumerator CheeseReturn ()
     {
 
-        // After seven seconds the cheese is reactivated but kept without collider and renderer.
+        // After seven seconds the cheese is back, with its collider and renderer on.
         yield return new WaitForSeconds(7f);
         DragNdrop.Instance.ResetColliders();
         cheese.SetActive(true);
-        cheese.GetComponent<BoxCollider>().enabled = false;
-        cheese.GetComponent<MeshRenderer>().enabled = false;
+        cheese.GetComponent<BoxCollider>().enabled = true;
+        cheese.GetComponent<MeshRenderer>().enabled = true;
     }
 }
