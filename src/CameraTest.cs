@@ -81,9 +81,7 @@ public class CameraTest : MonoBehaviour
         {
             return;
         }
-        // The current z is passed as the z step, so the camera can also move along its own forward
-        // axis.
-        transform.Translate(new Vector3(xMove, yMove, transform.position.z), cam.transform);
+        transform.Translate(new Vector3(xMove, yMove, 0), cam.transform);
 
         transform.position = new Vector3(
             Mathf.Clamp(transform.position.x, startPosition.x - maxLeft, startPosition.x + maxRight),
