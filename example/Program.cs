@@ -18,6 +18,7 @@ public static class Program
 
     static MainMenu menu;
     static BookInterface page;
+    static TextEngine text;
 
     static BrodcastCollider Button(string name, float x, float y, GameObject parent = null)
     {
@@ -95,6 +96,25 @@ public static class Program
         page.previousOrange = Hidden("PreviousOrange");
     }
 
+    // A narrated page: its text, tappable for CzytamyRazem, and the TextEngine with its clip.
+    static void Narrated()
+    {
+        Page();
+        var mesh = Button("Text", 512, 600).gameObject.AddComponent<TextMesh>();
+        var go = Hidden("Narration");
+        go.AddComponent<AudioSource>();
+        text = go.AddComponent<TextEngine>();
+        text.textMesh = mesh;
+        text.lineHeight = 20;
+        text.narrationClips.Add(new AudioClip("Level1", 20));
+        go.SetActive(true);
+    }
+
+    static string Match(string pattern)
+    {
+        return System.Text.RegularExpressions.Regex.Match(text.textMesh.text, pattern).Groups[1].Value;
+    }
+
     static void Print()
     {
         Console.WriteLine("scene: " + Application.loadedLevelName + "; stored choice: " + (Enums.ChildLevel)Preferences.Instance.GetChildLevel()
@@ -128,7 +148,7 @@ public static class Program
         Host.Register("Splash", Splash);
         Host.Register("MainMenu", Menu);
         Host.Register("Level0", Page);
-        Host.Register("Level1", Page);
+        Host.Register("Level1", Narrated);
 
         Host.Load("Splash");
         Console.WriteLine("scene: " + Application.loadedLevelName);
@@ -141,10 +161,16 @@ public static class Program
         Tap(menu.starszak);
         Host.Run(1);
         Console.WriteLine("tapped starszak; its modes shown: " + menu.naviS.activeSelf);
-        Tap(menu.czytamyRazemS);
+        Tap(menu.sluchajS);
         Host.Run(1);
         Print();
         Tap(page.next);
         Print();
+        Console.WriteLine("the text:\n" + System.Text.RegularExpressions.Regex.Replace(text.textMesh.text, "<.*?>", ""));
+        for (int i = 1; i <= 4; i++)
+        {
+            Host.Run(1);
+            Console.WriteLine("narration at " + i + " s: lit word \"" + Match("<color=[^>]*>(.*?)</color>") + "\"");
+        }
     }
 }
