@@ -15,7 +15,24 @@ public class SceneLoader
     }
 
     public delegate void GameSceneLoaderEventHandler(string scene);
-    public event GameSceneLoaderEventHandler GameSceneLoader;
+    private GameSceneLoaderEventHandler gameSceneLoader;
+
+    /// <summary>
+    /// Listened to by each scene's GameInterface from its Start; as this loader outlives the
+    /// scenes, listeners whose scene has ended are dropped whenever one is added or it is raised.
+    /// </summary>
+    public event GameSceneLoaderEventHandler GameSceneLoader
+    {
+        add
+        {
+            DropEndedListeners();
+            gameSceneLoader += value;
+        }
+        remove
+        {
+            gameSceneLoader -= value;
+        }
+    }
 
     private readonly string[] bookScenes = { "Level0", "Level1", "Level2", "Level3", "Level4", "Level5", "Level6", "Level7", "Level8", "Level9", "Koncowa" };
     private readonly string[] gameLevelChoiceScenes = { "PuzzleGames", "DiffGames", "JigsawGames" };
@@ -116,5 +133,37 @@ public class SceneLoader
     public void GameSceneLoaderByString(string scene)
     {
         Application.LoadLevel(scene);
+    }
+
+    /// <summary>
+    /// A level button's choice: the listeners load the game scene (GameInterface after the level's
+    /// clip); with nobody listening it loads at once.
+    /// </summary>
+    public void LoadGameScene(string scene)
+    {
+        DropEndedListeners();
+        if (gameSceneLoader != null)
+        {
+            gameSceneLoader(scene);
+        }
+        else
+        {
+            GameSceneLoaderByString(scene);
+        }
+    }
+
+    private void DropEndedListeners()
+    {
+        if (gameSceneLoader == null)
+        {
+            return;
+        }
+        foreach (Delegate listener in gameSceneLoader.GetInvocationList())
+        {
+            if (listener.Target is UnityEngine.Object owner && !owner)
+            {
+                gameSceneLoader -= (GameSceneLoaderEventHandler)listener;
+            }
+        }
     }
 }
