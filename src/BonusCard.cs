@@ -32,8 +32,6 @@ public class BonusCard : MonoBehaviour
     public BrodcastCollider back;
     public BrodcastCollider resetAccept;
 
-    private readonly string[] pages = { "Level0", "Level1", "Level2", "Level3", "Level4", "Level5", "Level6", "Level7", "Level8", "Level9", "Koncowa" };
-
     void Start()
     {
         back.Input += new BrodcastCollider.InputEventHandler(ButtonAction);
@@ -42,7 +40,7 @@ public class BonusCard : MonoBehaviour
         bool anyFound = false;
         for (int i = 0; i < items.Length; i++)
         {
-            bool found = Preferences.Instance.IsBonusFound(pages[i]);
+            bool found = Preferences.Instance.IsBonusFound(SceneLoader.Instance.bookScenes[i]);
             items[i].SetActive(found);
             anyFound = anyFound || found;
         }
@@ -64,7 +62,7 @@ public class BonusCard : MonoBehaviour
         }
         else
         {
-            foreach (string page in pages)
+            foreach (string page in SceneLoader.Instance.bookScenes)
             {
                 Preferences.Instance.ResetBonus(page);
             }

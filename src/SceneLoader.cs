@@ -34,7 +34,7 @@ public class SceneLoader
         }
     }
 
-    private readonly string[] bookScenes = { "Level0", "Level1", "Level2", "Level3", "Level4", "Level5", "Level6", "Level7", "Level8", "Level9", "Koncowa" };
+    public readonly string[] bookScenes = { "Level0", "Level1", "Level2", "Level3", "Level4", "Level5", "Level6", "Level7", "Level8", "Level9", "Koncowa" };
     private readonly string[] gameLevelChoiceScenes = { "PuzzleGames", "DiffGames", "JigsawGames" };
 
     private int PageIndex()
