@@ -80,7 +80,6 @@ namespace UnityEngine
 
         public static int GetInt(string key, int defaultValue = 0) { return values.TryGetValue(key, out object v) ? (int)v : defaultValue; }
         public static void SetInt(string key, int value) { values[key] = value; }
-        public static bool HasKey(string key) { return values.ContainsKey(key); }
         public static void DeleteKey(string key) { values.Remove(key); }
         public static void DeleteAll() { values.Clear(); }
     }

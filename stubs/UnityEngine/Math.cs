@@ -150,7 +150,6 @@ namespace UnityEngine
 
     public struct Touch
     {
-        public int fingerId;
         public TouchPhase phase;
         public Vector2 position, deltaPosition;
     }
@@ -163,8 +162,6 @@ namespace UnityEngine
         public static float Clamp01(float v) { return Clamp(v, 0, 1); }
         public static float Round(float f) { return (float)Math.Round(f, MidpointRounding.ToEven); }
         public static int RoundToInt(float f) { return (int)Round(f); }
-        public static float Min(float a, float b) { return Math.Min(a, b); }
-        public static float Max(float a, float b) { return Math.Max(a, b); }
     }
 
     public static class Random
@@ -175,7 +172,7 @@ namespace UnityEngine
     }
 
     public enum RuntimePlatform { OSXEditor, OSXPlayer, WindowsPlayer, WindowsEditor, IPhonePlayer, Android }
-    public enum KeyCode { None, Escape, Menu, LeftArrow, RightArrow, UpArrow, DownArrow, Space }
+    public enum KeyCode { None, Escape, Menu }
     public enum DeviceOrientation { Unknown, Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight, FaceUp, FaceDown }
     public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 

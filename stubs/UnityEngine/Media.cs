@@ -107,15 +107,14 @@ namespace UnityEngine
         public int width, height;
     }
 
-    public enum TextureFormat { RGB24, ARGB32 }
+    public enum TextureFormat { RGB24 }
 
     public class Texture2D : Texture
     {
         public Rect readRect;
-        public bool applied;
         public Texture2D(int width, int height, TextureFormat format, bool mipmap) { this.width = width; this.height = height; }
         public void ReadPixels(Rect source, int destX, int destY) { readRect = source; }
-        public void Apply() { applied = true; }
+        public void Apply() { }
     }
 
     public class Material : Object

@@ -283,7 +283,6 @@ namespace UnityEngine
         public Vector3 localScale = Vector3.one;
         public Vector3 localPosition { get { return localPositionValue; } set { localPositionValue = value; } }
         public Quaternion localRotation { get { return localRotationValue; } set { localRotationValue = value; } }
-        public int childCount { get { return children.Count; } }
 
         public Transform parent
         {
