@@ -190,13 +190,11 @@ public class BookInterface : MonoBehaviour
     {
         if (Application.platform == RuntimePlatform.Android)
         {
-            // GetKey is true on every frame the key is held, so a long press can trigger this on
-            // several frames.
-            if (Input.GetKey(KeyCode.Escape) && Application.loadedLevelName == "Koncowa")
+            if (Input.GetKeyDown(KeyCode.Escape) && Application.loadedLevelName == "Koncowa")
             {
                 Application.LoadLevel("MainMenu");
             }
-            else if (Input.GetKey(KeyCode.Menu) || (Input.GetKey(KeyCode.Escape) && Application.loadedLevelName.IndexOf("Level") != 0)) // NOT LEVEL
+            else if (Input.GetKeyDown(KeyCode.Menu) || (Input.GetKeyDown(KeyCode.Escape) && Application.loadedLevelName.IndexOf("Level") != 0)) // NOT LEVEL
             {
                 if (settings != null)
                 {

@@ -140,10 +140,7 @@ public class DirectionalSlide : MonoBehaviour
                     switch (Input.GetTouch(0).phase)
                     {
                         case TouchPhase.Began:
-                            // Stores the per-frame deltaPosition of the touch rather than a screen
-                            // position, so direction comes from comparing the first and last
-                            // movement steps.
-                            deltaPosition = Input.GetTouch(0).deltaPosition;
+                            deltaPosition = Input.GetTouch(0).position;
                             inputEvent = true;
                             break;
                     }
@@ -158,7 +155,7 @@ public class DirectionalSlide : MonoBehaviour
                 case TouchPhase.Ended:
                     if (inputEvent)
                     {
-                        deltaPositionEnd = Input.GetTouch(0).deltaPosition;
+                        deltaPositionEnd = Input.GetTouch(0).position;
                         inputEventEnd = true;
                     }
                     break;

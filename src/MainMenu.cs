@@ -335,6 +335,7 @@ public class MainMenu : MonoBehaviour {
                 {
                     textOpen = true;
                     DictionaryMoveController();
+                    StopCoroutine("AutoAbout");
                     Slider.Instance.SetMainObject(helpTextContainer.gameObject);
                     Slider.Instance.SetMainObjectStartPosition(helpTextContainer.transform.position);
                     Slider.Instance.SetMainObjectMaxPosition(helpTextMaxPosition);
@@ -735,7 +736,7 @@ public class MainMenu : MonoBehaviour {
         // On Android the back key quits only from the main menu scene with no text open.
         if (Application.platform == RuntimePlatform.Android)
         {
-            if (Input.GetKey(KeyCode.Escape))
+            if (Input.GetKeyDown(KeyCode.Escape))
             {
                 if (Application.loadedLevelName == "MainMenu" && !textOpen)
                 {

@@ -9,11 +9,12 @@ public class EffectsTests : HostTest
         Assert.True(Vector3.Distance(new Vector3(x, y, z), c.transform.position) < 0.01f, c.transform.position.ToString());
     }
 
+    // The finger rests a frame before lifting, so the last touch has moved no further.
     private static void Swipe(float x, float y, float dx)
     {
         Host.Touch(TouchPhase.Began, x, y, new Vector2(0, 0));
         Host.Frame();
-        Host.Touch(TouchPhase.Ended, x + dx, y, new Vector2(dx, 0));
+        Host.Touch(TouchPhase.Ended, x + dx, y, new Vector2(0, 0));
         Host.Frame();
     }
 
@@ -95,15 +96,20 @@ public class EffectsTests : HostTest
         Assert.False(anim.isPlaying || dust.activeSelf);
     }
 
+    // Waits for a bubble that a tap on it would hit first.
     private static BubbleCollider NextBubble()
     {
-        BubbleCollider b = null;
-        while (b == null)
+        while (true)
         {
             Host.Frame();
-            b = (BubbleCollider)Object.FindObjectsOfType(typeof(BubbleCollider)).FirstOrDefault();
+            foreach (BubbleCollider b in Object.FindObjectsOfType(typeof(BubbleCollider)))
+            {
+                if (Physics.Raycast(Camera.mainCamera.ScreenPointToRay(ScreenOf(b)), out RaycastHit hit, 5000) && hit.collider == b.collider)
+                {
+                    return b;
+                }
+            }
         }
-        return b;
     }
 
     [Fact]
@@ -116,20 +122,23 @@ public class EffectsTests : HostTest
         Obj("Popped", 200, 600, bubble).AddComponent<MeshRenderer>().enabled = false;
         Sound(bubble, 0.3f);
         Obj("Emitter").AddComponent<BubbleEmmiter>().bubble = bubble;
-        BubbleCollider first = NextBubble();
-        float y = first.transform.position.y;
+        for (int i = 0; i < 2; i++)
+        {
+            BubbleCollider b = NextBubble();
+            float y = b.transform.position.y;
+            MeshRenderer[] parts = b.GetComponentsInChildren<MeshRenderer>();
+            Assert.All(parts.Skip(1), p => Assert.Same(b.transform, p.transform.parent));
+            Tap(b);
+            Assert.True(b.transform.position.y > y);
+            Assert.True(b.audio.isPlaying);
+            Host.Run(0.8f);
+            Assert.False(b);
+            Assert.True(!parts[1].enabled && parts[2].enabled);
+        }
 
-        Tap(first);
-        Assert.True(first.transform.position.y > y);
-        Assert.True(first.audio.isPlaying);
-        MeshRenderer[] parts = first.GetComponentsInChildren<MeshRenderer>();
-        Host.Run(0.8f);
-        Assert.False(first);
-        Assert.True(!parts[1].enabled && parts[2].enabled);
-
-        BubbleCollider second = NextBubble();
+        BubbleCollider last = NextBubble();
         Host.Run(5);
-        Assert.False(second);
+        Assert.False(last);
         Assert.NotEmpty(Object.FindObjectsOfType(typeof(BubbleCollider)));
     }
 

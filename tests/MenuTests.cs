@@ -170,6 +170,11 @@ public class MenuTests : HostTest
         Tap(m.help);
         Host.Run(1);
         Assert.True(m.helpTextContainer.gameObject.activeSelf);
+        Host.Load("MainMenu");
+        Tap(m.help);
+        Host.Run(9);
+        Assert.True(m.helpTextContainer.gameObject.activeSelf);
+        Assert.False(m.aboutTextContainer.gameObject.activeSelf);
     }
 
     [Fact]
@@ -254,30 +259,33 @@ public class MenuTests : HostTest
         Assert.True(music.isPlaying);
     }
 
+    // A press of normal length: the key is held for several frames.
+    private static void Hold(KeyCode key)
+    {
+        Host.Key(key, true);
+        Host.Run(0.12f);
+        Host.Key(key, false);
+        Host.Frame();
+    }
+
     [Fact]
     public void AndroidKeysQuitOpenMainMenuAndActAsSettings()
     {
         Host.Platform(RuntimePlatform.Android);
         Host.Load("Level3");
-        Host.Key(KeyCode.Menu, true);
-        Host.Frame();
-        Host.Key(KeyCode.Menu, false);
+        Hold(KeyCode.Menu);
         Assert.Equal("BookInterface", Scene);
-        Host.Key(KeyCode.Escape, true);
-        Host.Frame();
-        Assert.Equal("Level3", Scene);
-        Host.Frame();
+        Hold(KeyCode.Escape);
         Assert.Equal("Level3", Scene);
         Host.Load("Koncowa");
-        Host.Frame();
+        Hold(KeyCode.Escape);
         Assert.Equal("MainMenu", Scene);
-        Host.Key(KeyCode.Escape, false);
+        Assert.False(Host.QuitCalled);
         Tap(m.logo);
-        Host.Key(KeyCode.Escape, true);
-        Host.Frame();
+        Hold(KeyCode.Escape);
         Assert.False(Host.QuitCalled);
         Host.Load("MainMenu");
-        Host.Frame();
+        Hold(KeyCode.Escape);
         Assert.True(Host.QuitCalled);
     }
 

@@ -12,6 +12,7 @@ namespace UnityEngine
         internal static bool held, down, up;
         internal static List<Touch> touches = new List<Touch>();
         internal static HashSet<KeyCode> keys = new HashSet<KeyCode>();
+        static HashSet<KeyCode> lastKeys = new HashSet<KeyCode>();
         internal static Dictionary<string, float> axes = new Dictionary<string, float>();
 
         public static Vector3 mousePosition { get; internal set; }
@@ -23,20 +24,21 @@ namespace UnityEngine
         public static bool GetMouseButton(int button) { return button == 0 && held; }
         public static bool GetMouseButtonUp(int button) { return button == 0 && up; }
         public static Touch GetTouch(int index) { return touches[index]; }
-        public static bool GetKey(KeyCode key) { return keys.Contains(key); }
+        public static bool GetKeyDown(KeyCode key) { return keys.Contains(key) && !lastKeys.Contains(key); }
         public static float GetAxis(string name) { return axes.TryGetValue(name, out float v) ? v : 0; }
 
         internal static void EndFrame()
         {
             down = up = false;
             touches.Clear();
+            lastKeys = new HashSet<KeyCode>(keys);
         }
 
         internal static void Clear()
         {
+            keys.Clear();
             EndFrame();
             held = false;
-            keys.Clear();
             axes.Clear();
             mousePosition = acceleration = Vector3.zero;
             deviceOrientation = DeviceOrientation.Unknown;

@@ -44,7 +44,7 @@ namespace UnityEngine
             copy.transform.position = source.transform.position;
             copy.transform.rotation = source.transform.rotation;
             foreach (var pair in map)
-                if (pair.Key is Component from) CopyFields(from, (Component)pair.Value, map);
+                if (pair.Key is Component from && !(from is Transform)) CopyFields(from, (Component)pair.Value, map);
             foreach (var pair in map)
                 if (pair.Value is Behaviour b && b.gameObject.activeInHierarchy) b.ActiveChanged(true);
             return original is Component ? (Object)map[original] : copy;
