@@ -5,13 +5,12 @@ using UnityEngine;
 
 public class iTween : MonoBehaviour
 {
-    public enum EaseType { linear, easeInCubic }
+    public enum EaseType { easeInCubic }
 
     Hashtable args;
-    bool move, begun;
+    bool move, begun, cubic;
     Vector3 fromPosition, toPosition;
     float from, to, time, delay, elapsed;
-    EaseType easeType;
 
     public static void MoveTo(GameObject target, Hashtable args) { Launch(target, args, true); }
     public static void ValueTo(GameObject target, Hashtable args) { Launch(target, args, false); }
@@ -23,7 +22,7 @@ public class iTween : MonoBehaviour
         tween.move = move;
         tween.time = args.ContainsKey("time") ? (float)args["time"] : 1f;
         tween.delay = args.ContainsKey("delay") ? (float)args["delay"] : 0f;
-        tween.easeType = args.ContainsKey("easetype") ? (EaseType)args["easetype"] : EaseType.linear;
+        tween.cubic = args.ContainsKey("easetype");
         if (move) tween.toPosition = (Vector3)args["position"];
         else
         {
@@ -39,7 +38,7 @@ public class iTween : MonoBehaviour
         if (!begun) fromPosition = transform.position;
         begun = true;
         float p = time <= 0 ? 1 : Mathf.Clamp01((elapsed - delay) / time);
-        float eased = easeType == EaseType.easeInCubic ? p * p * p : p;
+        float eased = cubic ? p * p * p : p;
         if (move) transform.position = Vector3.Lerp(fromPosition, toPosition, eased);
         else gameObject.SendMessage((string)args["onupdate"], from + (to - from) * eased);
         if (p < 1) return;

@@ -168,7 +168,7 @@ namespace UnityEngine
             string level = pendingLevel;
             pendingLevel = null;
             foreach (GameObject go in objects.ToArray())
-                if (go.transform.parent == null && !go.keepOnLoad) DestroyNow(go);
+                if (go.transform.parent == null) DestroyNow(go);
             Application.loadedLevelName = level;
             Application.loadedLevel = Application.Scenes.IndexOf(level);
             if (builders.TryGetValue(level, out Action build)) build();
@@ -178,7 +178,6 @@ namespace UnityEngine
     // The host's part, which Unity's player does: loads scenes, runs frames and feeds the input.
     public static class Host
     {
-        public static float deltaTime { get { return Engine.deltaTime; } }
         public static string OpenedUrl { get { return Application.openedUrl; } }
         public static bool QuitCalled { get { return Application.quitCalled; } }
         public static IList<string> Labels { get { return GUI.labels; } }
@@ -223,7 +222,6 @@ namespace UnityEngine
         public static void Key(KeyCode key, bool held) { if (held) Input.keys.Add(key); else Input.keys.Remove(key); }
         public static void Axis(string name, float value) { Input.axes[name] = value; }
         public static void Acceleration(Vector3 value) { Input.acceleration = value; }
-        public static void Orientation(DeviceOrientation value) { Input.deviceOrientation = value; }
         public static void Platform(RuntimePlatform value) { Application.platform = value; }
 
         // Ends every object and clears the clock, the input and the stored preferences.

@@ -9,15 +9,12 @@ namespace UnityEngine
         public float x, y;
         public Vector2(float x, float y) { this.x = x; this.y = y; }
         public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
-        public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0); }
-        public override string ToString() { return string.Format("({0:F1}, {1:F1})", x, y); }
     }
 
     public struct Vector3
     {
         public float x, y, z;
         public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
-        public Vector3(float x, float y) : this(x, y, 0) { }
 
         public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
         public static Vector3 one { get { return new Vector3(1, 1, 1); } }
@@ -29,7 +26,6 @@ namespace UnityEngine
 
         public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
         public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
-        public static Vector3 operator -(Vector3 a) { return new Vector3(-a.x, -a.y, -a.z); }
         public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
         public static Vector3 operator *(float d, Vector3 a) { return a * d; }
         public static Vector3 operator /(Vector3 a, float d) { return new Vector3(a.x / d, a.y / d, a.z / d); }
@@ -123,7 +119,6 @@ namespace UnityEngine
     {
         public float r, g, b, a;
         public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
-        public Color(float r, float g, float b) : this(r, g, b, 1) { }
         public static Color white { get { return new Color(1, 1, 1, 1); } }
     }
 
@@ -145,7 +140,6 @@ namespace UnityEngine
         public Collider collider;
         public Vector3 point;
         public float distance;
-        public Transform transform { get { return collider ? collider.transform : null; } }
     }
 
     public struct Touch
@@ -168,13 +162,12 @@ namespace UnityEngine
     {
         static System.Random random = new System.Random();
         public static int Range(int min, int max) { return max <= min ? min : random.Next(min, max); }
-        public static float Range(float min, float max) { return min + (float)random.NextDouble() * (max - min); }
     }
 
-    public enum RuntimePlatform { OSXEditor, OSXPlayer, WindowsPlayer, WindowsEditor, IPhonePlayer, Android }
-    public enum KeyCode { None, Escape, Menu }
-    public enum DeviceOrientation { Unknown, Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight, FaceUp, FaceDown }
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+    public enum RuntimePlatform { WindowsPlayer, Android }
+    public enum KeyCode { Escape, Menu }
+    public enum DeviceOrientation { Unknown, LandscapeLeft, LandscapeRight }
+    public enum TouchPhase { Began, Ended, Canceled }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public sealed class RequireComponent : Attribute

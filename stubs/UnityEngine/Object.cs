@@ -11,7 +11,6 @@ namespace UnityEngine
     public class Object
     {
         internal bool destroyed;
-        internal bool keepOnLoad;
         public virtual string name { get; set; }
 
         public static implicit operator bool(Object o) { return !ReferenceEquals(o, null) && !o.destroyed; }
@@ -29,12 +28,6 @@ namespace UnityEngine
         public override string ToString() { return name; }
 
         public static void Destroy(Object o) { if (o) Engine.destroyQueue.Add(o); }
-
-        public static void DontDestroyOnLoad(Object o)
-        {
-            GameObject go = o is Component c ? c.gameObject : o as GameObject;
-            if (go != null) go.keepOnLoad = true;
-        }
 
         public static Object Instantiate(Object original)
         {
@@ -112,8 +105,6 @@ namespace UnityEngine
         internal bool activeSelfValue = true;
         public string tag = "Untagged";
         public Transform transform { get; private set; }
-
-        public GameObject() : this("New Game Object") { }
 
         public GameObject(string name)
         {
@@ -214,11 +205,8 @@ namespace UnityEngine
         public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
         public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
 
-        public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
         public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
-        public T GetComponentInChildren<T>() where T : Component { return gameObject.GetComponentInChildren<T>(); }
         public T[] GetComponentsInChildren<T>() where T : Component { return gameObject.GetComponentsInChildren<T>(); }
-        public void SendMessage(string methodName, object value = null) { gameObject.SendMessage(methodName, value); }
 
         public Animation animation { get { return gameObject.animation; } }
         public AudioSource audio { get { return gameObject.audio; } }
@@ -273,7 +261,7 @@ namespace UnityEngine
         public void StopAllCoroutines() { Engine.coroutines.RemoveAll(c => c.owner == this); }
     }
 
-    public sealed class Transform : Component, IEnumerable
+    public sealed class Transform : Component
     {
         internal Vector3 localPositionValue;
         internal Quaternion localRotationValue = Quaternion.identity;
@@ -337,7 +325,5 @@ namespace UnityEngine
         }
 
         public void LookAt(Transform target) { rotation = Quaternion.LookRotation(target.position - position); }
-
-        public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
     }
 }
