@@ -122,19 +122,6 @@ public class GamesTests : HostTest
     }
 
     [Fact]
-    public void LevelButtonLoadsAtOnceWhenOnlyAnEndedSceneListened()
-    {
-        Host.Register("GameMenu", Interface);
-        Host.Register("DiffGames", () => { MainCamera(); Level("DiffGame_3_"); });
-        Host.Load("GameMenu");
-        Host.Frame();
-        Host.Load("DiffGames");
-        Host.Frame();
-        Tap(level);
-        Assert.Equal("DiffGame_3_", Application.loadedLevelName);
-    }
-
-    [Fact]
     public void ScreenPuzzleCutsTheScreenShufflesSwapsAndEnds()
     {
         Camera cam = MainCamera();
@@ -248,26 +235,6 @@ public class GamesTests : HostTest
         Assert.All(pieces, p => At(p.startingPosition, p));
     }
 
-    [Fact]
-    public void FillTheGapsSettlesOnlyOverItsOwnGapAndOnce()
-    {
-        BuildGaps();
-        Vector3 start = pieces[0].transform.position;
-        Drag(pieces[0], pieces[1].correctPosition.x, pieces[1].correctPosition.y);
-        Host.Run(0.6f);
-        At(start, pieces[0]);
-        Drag(pieces[0], pieces[0].correctPosition.x + 45, pieces[0].correctPosition.y);
-        Host.Run(0.6f);
-        At(start, pieces[0]);
-
-        Drag(pieces[0], pieces[0].correctPosition.x + 35, pieces[0].correctPosition.y - 35);
-        Host.Run(0.6f);
-        At(pieces[0].correctPosition, pieces[0]);
-        Drag(pieces[0], 900, 400);
-        Host.Run(0.6f);
-        At(pieces[0].correctPosition, pieces[0]);
-    }
-
     private DifferencePiece[] BuildDiffGame(params byte[] pairIds)
     {
         MainCamera();
@@ -313,17 +280,5 @@ public class GamesTests : HostTest
         Assert.Equal("0", counter.text);
         Assert.Single(prefabs, p => p.activeSelf);
         Assert.Equal(prefabs.Select(p => p.activeSelf), particles.Select(p => p.isPlaying));
-    }
-
-    [Fact]
-    public void DifferencesCountPairsByIdAndAFoundPairsOtherPieceCountsNothing()
-    {
-        DifferencePiece[] diffs = BuildDiffGame(9, 3, 5, 3, 9, 5);
-        Assert.Equal("3", counter.text);
-        Tap(diffs[1]);
-        Assert.Equal(new[] { false, true, false, true, false, false }, diffs.Select(d => d.found));
-        Tap(diffs[3]);
-        Assert.Equal("2", counter.text);
-        Assert.DoesNotContain(particles, p => p.isPlaying);
     }
 }

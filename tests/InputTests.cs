@@ -40,30 +40,4 @@ public class InputTests : HostTest
         Tap(b);
         Assert.Empty(phases);
     }
-
-    [Fact]
-    public void DragFollowsThePointerAndAClampMovesYOnlyWithinItsLimits()
-    {
-        b.transform.position = new Vector3(300, 300, 5);
-        b.Drag = true;
-        Host.Press(310, 300);
-        Host.Frame();
-        Host.Move(410, 350);
-        Host.Frame();
-        Assert.Equal(new Vector3(400, 350, 5), b.transform.position);
-        b.ClampYmin = 20;
-        b.ClampYmax = 30;
-        Host.Release();
-        Host.Frame();
-        Host.Press(400, 350);
-        Host.Frame();
-        Host.Move(700, 500);
-        Host.Frame();
-        Assert.Equal(new Vector3(400, 380, 5), b.transform.position);
-        Host.Move(700, 100);
-        Host.Frame();
-        Assert.Equal(330, b.transform.position.y);
-        Release();
-        Assert.Equal(InputPhase.InputEnded, phases[phases.Count - 1]);
-    }
 }

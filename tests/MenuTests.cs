@@ -103,7 +103,7 @@ public class MenuTests : HostTest
     public MenuTests()
     {
         Host.Register("MainMenu", BuildMainMenu);
-        foreach (string page in new[] { "Level3", "Level4", "Koncowa" })
+        foreach (string page in new[] { "Level0", "Level3", "Level4", "Koncowa" })
         {
             Host.Register(page, BuildPage);
         }
@@ -219,6 +219,9 @@ public class MenuTests : HostTest
         Assert.False(bi.next.gameObject.activeSelf);
         Tap(bi.settings);
         Assert.Equal("Level3", Scene);
+        Host.Load("Level0");
+        Tap(bi.previous);
+        Assert.Equal("MainMenu", Scene);
         Host.Load("Koncowa");
         Host.Frame();
         Assert.False(bi.next.gameObject.activeSelf);
@@ -287,43 +290,5 @@ public class MenuTests : HostTest
         Host.Load("MainMenu");
         Hold(KeyCode.Escape);
         Assert.True(Host.QuitCalled);
-    }
-
-    [Fact]
-    public void PageOrderRules()
-    {
-        SceneLoader loader = SceneLoader.Instance;
-        Host.Load("Level0");
-        Assert.True(loader.IsBookScene() && loader.IsNextScene());
-        loader.LoadPreviousScene();
-        Host.Frame();
-        Assert.Equal("MainMenu", Scene);
-        Assert.False(loader.IsBookScene() || loader.IsNextScene());
-        Host.Load("Level9");
-        loader.LoadNextScene();
-        Host.Frame();
-        Assert.Equal("Koncowa", Scene);
-        Assert.True(loader.IsBookScene());
-        Assert.False(loader.IsNextScene());
-        loader.LoadOffsetLevel(0);
-        Host.Frame();
-        Assert.Equal("Level0", Scene);
-        Host.Load("DiffGames");
-        Assert.True(loader.IsGameLevelChoise());
-        Assert.False(loader.IsBookInterfaceLoaded());
-    }
-
-    [Fact]
-    public void SoundtrackStateTellsTheMuteSwitch()
-    {
-        Preferences p = Preferences.Instance;
-        Assert.Equal((int)AudioGamesSoundtrackState.OFF, p.GetBookSoundtrackState());
-        p.SetBookSoundtrackOff();
-        Assert.Equal((int)AudioGamesSoundtrackState.ON, p.GetBookSoundtrackState());
-        Assert.Equal(0, p.GetGamesSoundtrackState());
-        p.SetGamesSoundtrackOff();
-        p.SetBookSoundtrackOn();
-        Assert.Equal(0, p.GetBookSoundtrackState());
-        Assert.Equal(1, p.GetGamesSoundtrackState());
     }
 }

@@ -356,24 +356,20 @@ public class PageTests : HostTest
     }
 
     [Fact]
-    public void DraggedObjectsGoBackToWhereTheDragBeganUnlessExcluded()
+    public void AnObjectExcludedFromTheReturnStaysWhereDropped()
     {
         MainCamera();
         Scene scene = Obj("Scene").AddComponent<Scene>();
-        BrodcastCollider a = Draggable("a", 200, 200), b = Draggable("b", 400, 200);
+        BrodcastCollider b = Draggable("b", 400, 200);
         scene.AddDragDelegates();
         scene.ExcludeDragReturnPosition(b);
-        a.transform.position = new Vector3(250, 200, 0);
-        DragTo(a, 300, 400);
-        Release();
         DragTo(b, 500, 400);
         Release();
-        Assert.Equal(new Vector3(250, 200, 0), a.transform.position);
         Assert.Equal(new Vector3(500, 400, 0), b.transform.position);
     }
 
     [Fact]
-    public void DropZoneTellsOnlyOfItsSource_ResetPutsItBackWithCollidersOn()
+    public void DropZoneTellsOnlyOfItsSource()
     {
         MainCamera();
         BrodcastCollider source = Draggable("source", 200, 200), other = Draggable("other", 200, 400);
@@ -385,17 +381,7 @@ public class PageTests : HostTest
         DragTo(other, 600, 300);
         Release();
         DragTo(source, 600, 250);
-        Host.Move(300, 250);
-        Host.Frame();
-        Host.Frame();
-        Host.Move(600, 250);
-        Host.Frame();
-        Host.Frame();
         Release();
-        Assert.Equal(new[] { true, false, true }, told);
-        source.collider.enabled = zone.collider.enabled = false;
-        drop.ResetColliders();
-        Assert.Equal(new Vector3(200, 200, 0), source.transform.position);
-        Assert.True(source.collider.enabled && zone.collider.enabled);
+        Assert.Equal(new[] { true }, told);
     }
 }

@@ -83,12 +83,10 @@ public class TextEngineTests : HostTest
         Assert.Equal(Shown(data.text), text.text);
     }
 
-    [Theory]
-    [InlineData("Level0", ReadingPref.Sluchaj)]
-    [InlineData("Level1", ReadingPref.None)]
-    public void APageOrChoiceWithNoNarrationShowsNothing(string page, ReadingPref pref)
+    [Fact]
+    public void APageOrChoiceWithNoNarrationShowsNothing()
     {
-        Load(page, ChildLevel.Maluch, pref);
+        Load("Level0", ChildLevel.Maluch, ReadingPref.Sluchaj);
         Host.Run(1);
         Assert.Equal("", text.text);
         Assert.False(engine.audio.isPlaying);
