@@ -11,7 +11,7 @@ public class BonusButton : MonoBehaviour
     public delegate void BonusStartEventHandler();
     public event BonusStartEventHandler OnBonusStart;
 
-    private void Awake()
+    void Awake()
     {
         Instance = this;
         GetComponent<BrodcastCollider>().Input += PressAction;

@@ -43,7 +43,7 @@ public class BrodcastCollider : MonoBehaviour
         }
     }
 
-    private void Update()
+    void Update()
     {
         Camera hitCamera;
         if (UnityEngine.Input.GetMouseButtonDown(0))

@@ -15,22 +15,22 @@ public class DragNdrop : MonoBehaviour
 
     private Vector3 sourceStartPosition;
 
-    private void Awake()
+    void Awake()
     {
         Instance = this;
     }
 
-    private void Start()
+    void Start()
     {
         sourceStartPosition = source.transform.position;
     }
 
-    private void OnTriggerEnter(Collider other)
+    void OnTriggerEnter(Collider other)
     {
         Raise(other, true);
     }
 
-    private void OnTriggerExit(Collider other)
+    void OnTriggerExit(Collider other)
     {
         Raise(other, false);
     }

@@ -11,7 +11,7 @@ public class OwcaRecznik : MonoBehaviour
     public delegate void ReleaseEventHandler();
     public event ReleaseEventHandler OnRelease;
 
-    private void Awake()
+    void Awake()
     {
         Instance = this;
         GetComponent<BrodcastCollider>().Input += ReleaseAction;

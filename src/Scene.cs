@@ -18,7 +18,7 @@ public class Scene : MonoBehaviour
     private List<BrodcastCollider> excludedFromReturn = new List<BrodcastCollider>();
     private Dictionary<BrodcastCollider, Vector3> dragStart = new Dictionary<BrodcastCollider, Vector3>();
 
-    private void Awake()
+    void Awake()
     {
         Instance = this;
     }

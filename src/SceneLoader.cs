@@ -160,7 +160,7 @@ public class SceneLoader
         }
         foreach (Delegate listener in gameSceneLoader.GetInvocationList())
         {
-            if (listener.Target is UnityEngine.Object owner && !owner)
+            if (listener.Target is UnityEngine.Object && !(listener.Target as UnityEngine.Object))
             {
                 gameSceneLoader -= (GameSceneLoaderEventHandler)listener;
             }

@@ -26,7 +26,7 @@ public class Slider : MonoBehaviour
     /// </summary>
     private float slowDown = 3f;
 
-    private void Awake()
+    void Awake()
     {
         instance = this;
     }
@@ -67,7 +67,7 @@ public class Slider : MonoBehaviour
         sliding = false;
     }
 
-    private void Update()
+    void Update()
     {
         if (!sliding)
         {

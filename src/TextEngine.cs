@@ -59,7 +59,7 @@ public class TextEngine : MonoBehaviour
     private bool starszak;
     private bool tapped;
 
-    private void Awake()
+    void Awake()
     {
         instance = this;
         Enums.ChildLevel childLevel = (Enums.ChildLevel)Preferences.Instance.GetChildLevel();
@@ -82,7 +82,7 @@ public class TextEngine : MonoBehaviour
     /// The Starszak positions go out in Awake, before the Start of a component that woke earlier,
     /// and again here for those that woke later and subscribed after it.
     /// </summary>
-    private void Start()
+    void Start()
     {
         if (narration == null)
         {
