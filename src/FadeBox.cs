@@ -40,6 +40,7 @@ public class FadeBox : MonoBehaviour {
 		kontakt.gameObject.SetActive(false);
 		// Splits maxFade evenly over the fade elements, e.g. 0.9 over 3 gives 0.3 per step.
 		intensity = maxFade / fadeElements;
+		total = fadeElements;
 		Initialize();
 		kontakt.Input += new BrodcastCollider.InputEventHandler(SwitchAction);
 
@@ -86,14 +87,14 @@ public class FadeBox : MonoBehaviour {
 		if(this == null) return;
 		
 		if(state) {
-			// total starts at 1, so the box reveals the switch once fadeElements more false calls
-			// than true calls have each taken away one intensity.
-			total += intensity;
+			// total counts the elements still lit, all of them at start, so the box reveals the
+			// switch once fadeElements more false calls than true calls have come.
+			total += 1;
 			renderer.material.color = new Color(renderer.material.color.r, renderer.material.color.g, renderer.material.color.b, renderer.material.color.a - intensity);
 		}
 		else {
 			
-			total -= intensity;
+			total -= 1;
 			renderer.material.color = new Color(renderer.material.color.r, renderer.material.color.g, renderer.material.color.b, renderer.material.color.a + intensity);
 		}
 		

@@ -270,8 +270,9 @@ public class GameInterface : MonoBehaviour {
 
 			case InputPhase.InputBegan:
 				
-				// Started on every press, so two taps during one slide run two coroutines on the
-				// same container.
+				// A press during a slide starts the move again the same way, so the state flips
+				// once per move.
+				StopCoroutine("MoveInterface");
 				StartCoroutine("MoveInterface");
 				
 				break;

@@ -80,6 +80,8 @@ public class MainMenu : MonoBehaviour {
     Dictionary<BrodcastCollider, Vector3> expandMaluch = new Dictionary<BrodcastCollider, Vector3>();
     Dictionary<BrodcastCollider, Vector3> colapseStarszak = new Dictionary<BrodcastCollider, Vector3>();
     Dictionary<BrodcastCollider, Vector3> expandStarszak = new Dictionary<BrodcastCollider, Vector3>();
+    // The dictionary of each navigator's latest move; an earlier move on the same buttons stops.
+    Dictionary<GameObject, Dictionary<BrodcastCollider, Vector3>> naviTargets = new Dictionary<GameObject, Dictionary<BrodcastCollider, Vector3>>();
     /// <summary>
     /// Key 0 is the position used while a navigator is expanded, key 1 the position used while it
     /// is collapsed.
@@ -529,6 +531,7 @@ public class MainMenu : MonoBehaviour {
         }
         // Flipped before the wait so a second call during the delay picks the opposite dictionary.
         expandDict = !expandDict;
+        naviTargets[navi] = currentDict;
         yield return new WaitForSeconds(0.3f);
         if (OnNaviVisible != null)
         {
@@ -541,7 +544,7 @@ public class MainMenu : MonoBehaviour {
             float timer = 0;
             // Exact equality can take many frames, since timer grows each frame until the lerp
             // reaches the target.
-            while (pair.Key.transform.position != pair.Value)
+            while (pair.Key.transform.position != pair.Value && naviTargets[navi] == currentDict)
             {
                 timer += Time.deltaTime * liftSpeed;
                 pair.Key.transform.position = Vector3.Lerp(pair.Key.transform.position, pair.Value, timer);

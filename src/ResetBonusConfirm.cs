@@ -44,6 +44,7 @@ public class ResetBonusConfirm : MonoBehaviour {
                 {
                     audio.Stop();
                 }
+                StopCoroutine("MoveInterface");
                 StartCoroutine("MoveInterface");
 
 
@@ -64,8 +65,7 @@ public class ResetBonusConfirm : MonoBehaviour {
         float weight = 0f;
 
         // The direction is read once at start, and the state flips only when the move finishes. A
-        // second press during a slide starts another coroutine that moves the same way, and each
-        // finished coroutine flips the flag again.
+        // press during a slide stops the move and starts it again the same way.
         if (isInterfaceDown)
         {
             while (interfaceContainer.transform.position != interfaceHidePosition)

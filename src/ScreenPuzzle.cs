@@ -235,6 +235,10 @@ internal class ScreenPuzzle : MonoBehaviour {
 			// piece.
 			colliderScript.Input -= PuzzleDragEventHandler;
 			
+			// The piece's own texture and material copy go with it.
+			PuzzlePiece puzzlePieceScript = piece.GetComponentInChildren<PuzzlePiece>();
+			Destroy(puzzlePieceScript.renderer.material.mainTexture);
+			Destroy(puzzlePieceScript.renderer.material);
 			Destroy(piece);
 		}
 		foreach(GameObject objectToHide in objectsToHide) {

@@ -89,7 +89,7 @@ public class PageTests : HostTest
         GameObject box = Obj("FadeBox");
         box.AddComponent<MeshRenderer>().material.color = new Color(0, 0, 0, 0);
         box.AddComponent<BonusComplexEvent>();
-        Scripted<FadeBox>(box, f => { f.kontakt = kontakt; f.fadeElements = 2; f.maxFade = 1; });
+        Scripted<FadeBox>(box, f => { f.kontakt = kontakt; f.fadeElements = 2; });
         GameObject eyes = Obj("eyes");
         eyes.AddComponent<FadeBoxEyeBlinkListener>();
         BrodcastCollider[] lamps = { Button("plomienLCollider", 200, 300), Button("plomienRCollider", 400, 300) };
@@ -107,10 +107,10 @@ public class PageTests : HostTest
         Assert.False(kontakt.gameObject.activeSelf);
         Assert.False(eyes.activeSelf);
         Tap(lamps[0]);
-        Assert.Equal(0.5f, box.renderer.material.color.a);
+        Assert.Equal(0.45f, box.renderer.material.color.a);
         Assert.False(kontakt.gameObject.activeSelf);
         Tap(lamps[1]);
-        Assert.Equal(1f, box.renderer.material.color.a);
+        Assert.Equal(0.9f, box.renderer.material.color.a);
         Assert.True(kontakt.gameObject.activeSelf && eyes.activeSelf && Bonus("Level6"));
         Tap(kontakt);
         Assert.True(kontakt.audio.isPlaying);
