@@ -44,9 +44,9 @@ public class BookInterfaceNavi : MonoBehaviour
         levelSwitchS[0].Input += new BrodcastCollider.InputEventHandler(LevelAction);
         levelSwitchS[1].Input += new BrodcastCollider.InputEventHandler(LevelAction);
 
-        // A stored state of 1 shows the green mark; the tap handler below reads the same value to
+        // A stored ON shows the green mark; the tap handler below reads the same value to
         // choose between playing and stopping the music.
-        if (Preferences.Instance.GetBookSoundtrackState() == 1)
+        if (Preferences.Instance.GetBookSoundtrackState() == (int)AudioGamesSoundtrackState.ON)
         {
             audioSwitchGreen.SetActive(true);            
         }
@@ -55,9 +55,9 @@ public class BookInterfaceNavi : MonoBehaviour
             audioSwitchGreen.SetActive(false);
         }
 
-        // For child level 1, slots 4 and 6 are swapped to the alternate buttons so they load the
+        // For starszak, slots 4 and 6 are swapped to the alternate buttons so they load the
         // same offsets; because levelSwitchS is always subscribed, both sets call LevelAction.
-        if (Preferences.Instance.GetChildLevel() == 1)
+        if (Preferences.Instance.GetChildLevel() == (int)Enums.ChildLevel.Starszak)
         {
             levelSwitchS[0].gameObject.SetActive(true);
             levelSwitchS[1].gameObject.SetActive(true);
@@ -129,7 +129,7 @@ public class BookInterfaceNavi : MonoBehaviour
                     // The audio toggle acts on press: it flips the green mark, calls the
                     // preference setter, and plays or stops the audio on the camera named "Main
                     // Camera".
-                    if (Preferences.Instance.GetBookSoundtrackState() == 1)
+                    if (Preferences.Instance.GetBookSoundtrackState() == (int)AudioGamesSoundtrackState.ON)
                     {
                         audioSwitchGreen.SetActive(false);
                         Preferences.Instance.SetBookSoundtrackOn();

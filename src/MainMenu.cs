@@ -411,42 +411,40 @@ public class MainMenu : MonoBehaviour {
             case InputPhase.InputBegan:
                 break;
             case InputPhase.InputEnded:
-                // Child level 0 belongs to the maluch buttons, 1 to the starszak buttons; reading
-                // prefs 1, 2, 3 are read, listen and read together.
                 if (brodcastCollider == czytajM)
                 {
-                    Preferences.Instance.SetChildLevel(0);
-                    Preferences.Instance.SetPlayerReadingPrefs(1);
+                    Preferences.Instance.SetChildLevel((int)Enums.ChildLevel.Maluch);
+                    Preferences.Instance.SetPlayerReadingPrefs((int)Enums.ReadingPref.Czytaj);
                     StartCoroutine("BookLoader", brodcastCollider.gameObject);
                 }
                 else if (brodcastCollider == sluchajM)
                 {
-                    Preferences.Instance.SetChildLevel(0);
-                    Preferences.Instance.SetPlayerReadingPrefs(2);
+                    Preferences.Instance.SetChildLevel((int)Enums.ChildLevel.Maluch);
+                    Preferences.Instance.SetPlayerReadingPrefs((int)Enums.ReadingPref.Sluchaj);
                     StartCoroutine("BookLoader", brodcastCollider.gameObject);
                 }
                 else if (brodcastCollider == czytamyRazemM)
                 {
-                    Preferences.Instance.SetChildLevel(0);
-                    Preferences.Instance.SetPlayerReadingPrefs(3);
+                    Preferences.Instance.SetChildLevel((int)Enums.ChildLevel.Maluch);
+                    Preferences.Instance.SetPlayerReadingPrefs((int)Enums.ReadingPref.CzytamyRazem);
                     StartCoroutine("BookLoader", brodcastCollider.gameObject);
                 }
                 else if (brodcastCollider == czytajS)
                 {
-                    Preferences.Instance.SetChildLevel(1);
-                    Preferences.Instance.SetPlayerReadingPrefs(1);
+                    Preferences.Instance.SetChildLevel((int)Enums.ChildLevel.Starszak);
+                    Preferences.Instance.SetPlayerReadingPrefs((int)Enums.ReadingPref.Czytaj);
                     StartCoroutine("BookLoader", brodcastCollider.gameObject);
                 }
                 else if (brodcastCollider == sluchajS)
                 {
-                    Preferences.Instance.SetChildLevel(1);
-                    Preferences.Instance.SetPlayerReadingPrefs(2);
+                    Preferences.Instance.SetChildLevel((int)Enums.ChildLevel.Starszak);
+                    Preferences.Instance.SetPlayerReadingPrefs((int)Enums.ReadingPref.Sluchaj);
                     StartCoroutine("BookLoader", brodcastCollider.gameObject);
                 }
                 else if (brodcastCollider == czytamyRazemS)
                 {
-                    Preferences.Instance.SetChildLevel(1);
-                    Preferences.Instance.SetPlayerReadingPrefs(3);
+                    Preferences.Instance.SetChildLevel((int)Enums.ChildLevel.Starszak);
+                    Preferences.Instance.SetPlayerReadingPrefs((int)Enums.ReadingPref.CzytamyRazem);
                     StartCoroutine("BookLoader", brodcastCollider.gameObject);
                 }
                 else if (brodcastCollider == games)
