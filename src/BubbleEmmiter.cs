@@ -32,7 +32,7 @@ public class BubbleEmmiter : MonoBehaviour
             newPosition = new Vector3(startPosition.x + r.Next(0, 300), startPosition.y, startPosition.z - r.Next(0, 40));
 
             var newBubble = Instantiate(bubble, newPosition, bubble.transform.rotation) as GameObject;
-            randSize = (float)r.Next(0, 4);
+            randSize = r.Next(0, 4);
             // Shrinks x and y by 0 to 0.3; for example 3 turns a 1.0 scale into 0.7.
             newBubble.transform.localScale -= new Vector3(randSize/10, randSize/10, 0);
             newBubble.AddComponent<Rigidbody>();

@@ -45,7 +45,7 @@ public class FillTheGaps : ScreenPuzzle2 {
 			i--;
 			
 			// Int Range excludes its upper bound, so r falls in 0 to i-1, or 0 when i is 0.
-			int r = Mathf.RoundToInt(UnityEngine.Random.Range(0, i));
+			int r = UnityEngine.Random.Range(0, i);
 			
 			GameObject item = _piecesList[i];
 			

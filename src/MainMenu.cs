@@ -355,14 +355,12 @@ public class MainMenu : MonoBehaviour {
     }
 
     /// <summary>
-    /// timer is reset each call, so each frame covers a fixed share of the remaining distance,
-    /// slowing down near the target; motion stops once the rounded y values match.
+    /// Each frame covers a fixed share of the remaining distance, slowing down near the target;
+    /// motion stops once the rounded y values match.
     /// </summary>
     private void PasekHelpMove()
     {
-        float timer = 0;
-        timer += Time.deltaTime * liftSpeed;
-        pasekHelp.transform.position = Vector3.Lerp(pasekHelp.transform.position, pasekHelpCurrentPosition, timer);
+        pasekHelp.transform.position = Vector3.Lerp(pasekHelp.transform.position, pasekHelpCurrentPosition, Time.deltaTime * liftSpeed);
         if (Mathf.Round(pasekHelp.transform.position.y) == Mathf.Round(pasekHelpCurrentPosition.y))
         {
             pasekHelpMove = false;
@@ -371,10 +369,8 @@ public class MainMenu : MonoBehaviour {
 
     private void BackgroundMove()
     {
-        float timer = 0;
         // The background uses speed 6 instead of 10, so it moves more slowly than the strip.
-        timer += Time.deltaTime * (liftSpeed - 4);
-        bkgMove.transform.position = Vector3.Lerp(bkgMove.transform.position, bkgMoveCurrentPosition, timer);
+        bkgMove.transform.position = Vector3.Lerp(bkgMove.transform.position, bkgMoveCurrentPosition, Time.deltaTime * (liftSpeed - 4));
         if (Mathf.Round(bkgMove.transform.position.y) == Mathf.Round(bkgMoveCurrentPosition.y))
         {
             backgroundMove = false;
@@ -480,7 +476,6 @@ public class MainMenu : MonoBehaviour {
     {
         foreach (KeyValuePair<BrodcastCollider, Vector3> pair in currentDict)
         {
-            float liftSpeed = 10f;
             float timer = 0;
             while (pair.Key.transform.localScale != scaleDown)
             {
@@ -538,7 +533,6 @@ public class MainMenu : MonoBehaviour {
 
         foreach (KeyValuePair<BrodcastCollider, Vector3> pair in currentDict)
         {
-            float liftSpeed = 10f;
             float timer = 0;
             // Exact equality can take many frames, since timer grows each frame until the lerp
             // reaches the target.
@@ -683,16 +677,12 @@ public class MainMenu : MonoBehaviour {
 
     private void PatykMove()
     {
-        float timer = 0;
-        timer += Time.deltaTime * liftSpeed;
-        patyk.transform.position = Vector3.Lerp(patyk.transform.position, patykCurrentPosition, timer);
+        patyk.transform.position = Vector3.Lerp(patyk.transform.position, patykCurrentPosition, Time.deltaTime * liftSpeed);
     }
 
     private void MaluchMove()
     {
-        float timer = 0;
-        timer += Time.deltaTime * liftSpeed;
-        maluch.transform.position = Vector3.Lerp(maluch.transform.position, maluchCurrentPosition, timer);
+        maluch.transform.position = Vector3.Lerp(maluch.transform.position, maluchCurrentPosition, Time.deltaTime * liftSpeed);
         // Compared to one decimal, unlike the others, which compare whole units.
         if (Mathf.Round(maluch.transform.position.y * 10) / 10 == Mathf.Round(maluchCurrentPosition.y * 10) / 10)
         {
@@ -702,9 +692,7 @@ public class MainMenu : MonoBehaviour {
 
     private void StarszakMove()
     {
-        float timer = 0;
-        timer += Time.deltaTime * liftSpeed;
-        starszak.transform.position = Vector3.Lerp(starszak.transform.position, starszakCurrentPosition, timer);
+        starszak.transform.position = Vector3.Lerp(starszak.transform.position, starszakCurrentPosition, Time.deltaTime * liftSpeed);
         if (Mathf.Round(starszak.transform.position.y) == Mathf.Round(starszakCurrentPosition.y))
         {
             starszakMove = false;

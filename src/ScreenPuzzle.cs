@@ -217,7 +217,7 @@ internal class ScreenPuzzle : MonoBehaviour {
 			
 			// The integer overload excludes its maximum, so j lies below i. When i reaches 0, it
 			// yields 0.
-			int j = Mathf.RoundToInt(Random.Range(0,i));
+			int j = Random.Range(0,i);
 			
 			_piecesList[i].transform.position = availablePositions[j];
 			// The position at i moves into the used slot j, so every position is handed out

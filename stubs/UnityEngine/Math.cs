@@ -155,7 +155,6 @@ namespace UnityEngine
         public static float Clamp(float v, float min, float max) { return v < min ? min : v > max ? max : v; }
         public static float Clamp01(float v) { return Clamp(v, 0, 1); }
         public static float Round(float f) { return (float)Math.Round(f, MidpointRounding.ToEven); }
-        public static int RoundToInt(float f) { return (int)Round(f); }
     }
 
     public static class Random
