@@ -94,7 +94,7 @@ public class MainMenu : MonoBehaviour {
     /// <summary>
     /// Shared by both navigators: true while one is expanded, so only one can be open at a time.
     /// </summary>
-    private bool expandDict;
+    private bool naviExpanded;
 
     private bool textOpen;
     private delegate void OnNaviVisibleEventHandler();
@@ -489,11 +489,11 @@ public class MainMenu : MonoBehaviour {
     private IEnumerator DictionaryMove(GameObject navi)
     {
         // If navi is neither navigator the empty dictionary is used and nothing moves, but
-        // expandDict still flips.
+        // naviExpanded still flips.
         Dictionary<BrodcastCollider, Vector3> currentDict = new Dictionary<BrodcastCollider, Vector3>();
         if (navi == naviM)
         {
-            if (expandDict)
+            if (naviExpanded)
             {
                 currentDict = colapseMaluch;
                 currentScale = scaleDown;
@@ -506,7 +506,7 @@ public class MainMenu : MonoBehaviour {
         }
         else if (navi == naviS)
         {
-            if (expandDict)
+            if (naviExpanded)
             {
                 currentDict = colapseStarszak;
                 currentScale = scaleDown;
@@ -518,12 +518,12 @@ public class MainMenu : MonoBehaviour {
             }
         }
         // With a text open, only collapsing is allowed; a request to expand is ignored.
-        if (textOpen && !expandDict)
+        if (textOpen && !naviExpanded)
         {
             yield break;
         }
         // Flipped before the wait so a second call during the delay picks the opposite dictionary.
-        expandDict = !expandDict;
+        naviExpanded = !naviExpanded;
         naviTargets[navi] = currentDict;
         yield return new WaitForSeconds(0.3f);
         if (OnNaviVisible != null)
@@ -552,7 +552,7 @@ public class MainMenu : MonoBehaviour {
     private void MoveOutContainer()
     {
         Vector3 targetPosition;
-        if (expandDict)
+        if (naviExpanded)
         {
             targetPosition = moveOutDict[0];
         }

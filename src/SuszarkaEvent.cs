@@ -76,7 +76,7 @@ public class SuszarkaEvent : MonoBehaviour {
     }
 
 
-   void Rotator (InputPhase inputPhase, BrodcastCollider brodcastCollide)
+   void Rotator (InputPhase inputPhase, BrodcastCollider brodcastCollider)
     {
 
         switch (inputPhase)

@@ -103,7 +103,7 @@ public class TextContainer : MonoBehaviour {
         showHideButton.Input += VisibilityAction;
     }
 
-    private void VisibilityAction(InputPhase inputPhase, BrodcastCollider brodcastPlane) {
+    private void VisibilityAction(InputPhase inputPhase, BrodcastCollider brodcastCollider) {
         switch (inputPhase) {
             case InputPhase.InputBegan:
                 inputBeginBtnPosition = showHideButton.transform.position;
