@@ -19,7 +19,7 @@ public class Level8_Starszak_CzytamyRazem : NarrationData
         _text = "Owca Jola, słysząc śmiech krowy Rozalii, również zaczęła się śmiać –*oczywiście\r\npo owczemu:\n–#Hahaha,#beee,#hahaha,#beee...\nPrzypomniała sobie, jak jeszcze przed chwilą przyjaciółka gorliwie przekonywała ją,\r\nże ma chore gardło. „Ech, Rozalia... Jak już ona coś wymyśli...” –*pomyślała owca,\r\nwciąż chichocząc.\n|\nKiedy już umilkły śmiechy, owca powiedziała krowie o tym, co się wcześniej\nwydarzyło. Okazało się, że to owieczka Juleczka stłukła kolano i baran pobiegł do\napteki po plasterki z Owcą–Beeppą, bo tylko one mogły ukoić ból ich córki.\n|\nNiestety, przez pomyłkę zabrał do domu siatki z zakupami Rudego Kota,\nktóremu najwyraźniej nie służyło spanie na śmietniku, bo dopadł go okropny katar.\nWłaśnie wtedy krowa zobaczyła Juliana. Co za historia! Co za nieporozumienie!\nTeraz już obie –*i krowa, i owca –*śmiały się w najlepsze!";
         // Durations are in seconds. Key 0 holds 13 values, far fewer than the words on the first
         // page, so the keys split the text differently from the '|' separators. No key here is a
-        // lone 0, and no file for a listen mode of this scene is shown.
+        // lone 0.
         _timeline = new Dictionary<int, List<float>>()
         {
             {

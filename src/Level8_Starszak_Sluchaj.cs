@@ -10,7 +10,7 @@ public class Level8_Starszak_Sluchaj : NarrationData {
     /// runs, so the properties return null before it.
     /// </summary>
     public override void init() {
-        // A "|" line appears to split the passage into parts; the timeline keys 0, 1 and 2 match
+        // A "|" line splits the passage into parts; the timeline keys 0, 1 and 2 match
         // the three parts produced by the two "|" lines.
         this._text =
             "Owca Jola, słysząc śmiech krowy Rozalii, również zaczęła się śmiać –*oczywiście\r\n" +
